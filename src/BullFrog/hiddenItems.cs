@@ -1,0 +1,79 @@
+using System;
+using System.Data;
+using System.Collections;
+
+namespace BullFrog{
+    class HiddenItems
+    {
+
+        public static void insertHiddenItem(string itemId)
+        {
+            DataTable urlDatatable = item.getSearchItemById(itemId);
+            DataRow urlDataset = urlDatatable.Rows[0];
+            DBConnection c = new DBConnection();
+
+            // The saved search name comes from the first row only, so an unknown itemId throws on
+            // Rows[0] before anything is written.
+            c.Modify("insert into hiddenItems (itemId, savedSearch) values (\"" + escapeValue(itemId) + "\",\"" + escapeValue(urlDataset["search_name"]) + "\") ");
+        
+
+        }
+        public static ArrayList selectHiddenItems()
+        {
+            ArrayList al = new ArrayList();
+            DBConnection c = new DBConnection();
+            DataSet urlRequest = c.Select("select * from hiddenItems");
+            DataTable dataTable = urlRequest.Tables["Table"];
+            // An empty table returns an empty list, never null.
+            if (dataTable.Rows.Count != 0)
+            {
+                for (int i = 0; i < dataTable.Rows.Count; i++)
+                {
+                    al.Add(dataTable.Rows[i]["itemId"].ToString());
+
+                }
+
+            }
+            return al;
+
+        }
+        public static void unHideItemGroup(string searchId)
+        {
+            DBConnection c = new DBConnection();
+           // Removes every hidden row filed under this saved search name.
+           c.Modify("delete from hiddenItems where savedSearch = \"" + escapeValue(searchId) + "\"");
+
+        }
+        public static void markAllItemsHidden()
+        {
+
+            DataSet itemData = item.getSearchItem();
+            DataTable itemsTable = itemData.Tables["Table"];
+            // The hidden list is read once up front, so duplicate itemIds within this result set
+            // can each be inserted.
+            ArrayList hiddenitems = selectHiddenItems();
+            for (int i = 0; i < itemsTable.Rows.Count; i++)
+            {
+                DataRow mrow = itemsTable.Rows[i];
+                if (!hiddenitems.Contains(mrow["itemId"].ToString()))
+                {
+                    insertHiddenItem(mrow["itemId"].ToString());
+                }
+
+            }
+
+
+
+        }
+
+        /// <summary>
+        /// Doubles each double quote so a value stays inside one double-quoted SQL literal; null
+        /// becomes an empty string.
+        /// </summary>
+        private static string escapeValue(object value)
+        {
+            return Convert.ToString(value).Replace("\"", "\"\"");
+        }
+
+    }
+}
