@@ -8,9 +8,6 @@ using System.Timers;
 using System.Windows.Forms;
 using System.Media;
 using Microsoft.Win32;
-using GlacialList;
-using WMPLib;
-using IWshRuntimeLibrary;
 
 namespace BullFrog
 {	
@@ -118,7 +115,7 @@ namespace BullFrog
 		}
 
 		void Download_Click(object sender, System.EventArgs e){
-			System.Diagnostics.Process.Start("http://www.auctioninquisitor.com/download.htm");
+			Links.openLink("http://www.auctioninquisitor.com/download.htm");
 		}
 
 		/// <summary>

@@ -2,6 +2,7 @@ using System;
 using System.Data;
 using System.Collections;
 using System.Text.RegularExpressions;
+using Tadpole;
 
 namespace BullFrog
 {
@@ -11,7 +12,7 @@ namespace BullFrog
 	class Combos
 	{
 		string m_content ;
-		static string categoryURL = "http://search.ebay.com/ws/search/RefineSearch";
+		internal static string categoryURL = "http://search.ebay.com/ws/search/RefineSearch";
 		/// <summary>
 		/// Static, so each new Combos reloads this one table and every instance's select methods
 		/// see the latest load.
@@ -179,7 +180,7 @@ namespace BullFrog
 		/// Cuts out the select element with the given name, up to its closing tag. If the name is
 		/// not found, IndexOf gives -1 and Remove throws ArgumentOutOfRangeException.
 		/// </summary>
-		private static string stripText(string text, string selectName)
+		internal static string stripText(string text, string selectName)
 		{
 			int index = text.IndexOf("<select name=\"" + selectName + "\"");
 			string strippedText = text.Remove(1, index);
@@ -193,7 +194,7 @@ namespace BullFrog
 		/// the xmlns attribute are both optional in the match. &amp;amp; in the text is turned back
 		/// into &amp;.
 		/// </summary>
-		private static ArrayList DisplayMatches(string text)
+		internal static ArrayList DisplayMatches(string text)
 		{
 			GroupCollection groups;
 			ArrayList countries = new ArrayList();

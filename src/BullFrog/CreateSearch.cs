@@ -4,6 +4,7 @@ using System.ComponentModel;
 using System.Data;
 using System.Text;
 using System.Windows.Forms;
+using Tadpole;
 
 namespace BullFrog
 {
@@ -357,12 +358,12 @@ namespace BullFrog
 		private void button4_Click(object sender, EventArgs e)
 		{
 			string url = searchUrl + this.setCriteria().generatedUrl;
-			System.Diagnostics.Process.Start(url);
+			Links.openLink(url);
 
 			if(checkSearchAlongStores.Checked)
 			{
 				string storeUrl = searchStoresUrl + this.setCriteria().generatedUrl ; 
-				System.Diagnostics.Process.Start(storeUrl);
+				Links.openLink(storeUrl);
 			}
 		}
 
@@ -1217,7 +1218,7 @@ namespace BullFrog
 
 		private void linkLabel1_LinkClicked(object sender, System.Windows.Forms.LinkLabelLinkClickedEventArgs e)
 		{
-			System.Diagnostics.Process.Start("http://www.helpdesk.example/help.htm#search");
+			Links.openLink("http://www.helpdesk.example/help.htm#search");
 		}
 
 		private void comboCats_SelectedIndexChanged(object sender, System.EventArgs e)
@@ -1252,7 +1253,7 @@ namespace BullFrog
 			url = url + "QQfsopZ" + this.comboBoxSortBySeller.SelectedValue.ToString().Replace("&amp;","QQ")
 						.Replace("=","Z");
 
-			System.Diagnostics.Process.Start(url);
+			Links.openLink(url);
 		}
 
 		private void button5_Click_2(object sender, System.EventArgs e)
@@ -1284,7 +1285,7 @@ namespace BullFrog
 				url = url + "all=0";
 			}
 
-			System.Diagnostics.Process.Start(url);
+			Links.openLink(url);
 		}
 
 		private void tabControl1_SelectedIndexChanged(object sender, System.EventArgs e)
@@ -1530,7 +1531,7 @@ namespace BullFrog
 				strb.Append(this.comboBoxMobOthers.SelectedValue.ToString());
 			}
 			
-			System.Diagnostics.Process.Start(strb.ToString());
+			Links.openLink(strb.ToString());
 		}
 
 		private void button8_Click(object sender, EventArgs e)

@@ -10,7 +10,7 @@ namespace BullFrog
     /// Holds one listing's fields. The static members read and delete stored rows, and each query
     /// opens its own DBConnection.
     /// </summary>
-    class ItemRepository
+    class item
     {
         private string mid;
         private string mtitle;
@@ -21,9 +21,9 @@ namespace BullFrog
         private byte[] mImage;
         private DateTime mDateEnd;
         DBConnection db;
-        public ItemRepository() { }
+        public item() { }
 
-        public ItemRepository(string itemid, string itemtitle, string itemcost, string itemshipping, string itembids,
+        public item(string itemid, string itemtitle, string itemcost, string itemshipping, string itembids,
               string itemtimeleft, byte[] image)
         {
             mid = itemid;
@@ -34,7 +34,7 @@ namespace BullFrog
             mtimeleft = itemtimeleft;
             mImage = image;
         }
-        public ItemRepository(string itemid, string itemtitle, string itemcost, string itemshipping, string itembids,
+        public item(string itemid, string itemtitle, string itemcost, string itemshipping, string itembids,
                                        string itemtimeleft, byte[] image, DateTime endTime)
         {
             mid = itemid;
@@ -47,7 +47,7 @@ namespace BullFrog
             mDateEnd = endTime;
         }
 
-        public ItemRepository(string itemid, string itemtitle, string itemcost, string itemshipping, string itembids,
+        public item(string itemid, string itemtitle, string itemcost, string itemshipping, string itembids,
                                        string itemtimeleft)
         {
             mid = itemid;

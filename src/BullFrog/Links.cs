@@ -1,4 +1,5 @@
 using System;
+using System.Diagnostics;
 using System.Windows.Forms;
 
 
@@ -41,6 +42,30 @@ namespace BullFrog
             {
                 return mRoverLink;
             }
+        }
+
+        /// <summary>
+        /// Opens the address in the user's browser. Off Windows, Process.Start(url) finds no
+        /// browser, so the address is handed to xdg-open.
+        /// </summary>
+        public static void openLink(string url)
+        {
+            if (Environment.OSVersion.Platform == PlatformID.Unix)
+            {
+                openLink("xdg-open", "\"" + url + "\"");
+            }
+            else
+            {
+                Process.Start(url);
+            }
+        }
+
+        /// <summary>
+        /// Starts a program with its arguments.
+        /// </summary>
+        public static void openLink(string path, string args)
+        {
+            Process.Start(path, args);
         }
 
         private static string getSite()

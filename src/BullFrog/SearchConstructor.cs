@@ -3,6 +3,7 @@ using System.Linq;
 using System.Text;
 using System.Data;
 using System.Windows.Forms;
+using Tadpole;
 
 namespace BullFrog
 {

@@ -44,6 +44,14 @@ namespace BullFrog{
            c.Modify("delete from hiddenItems where savedSearch = \"" + escapeValue(searchId) + "\"");
 
         }
+        /// <summary>
+        /// Drops the hidden rows whose result no longer stands among the stored search results.
+        /// </summary>
+        public static void cleanUP()
+        {
+            DBConnection c = new DBConnection();
+            c.Modify("delete from hiddenItems where itemId not in (select itemId from searchItems)");
+        }
         public static void markAllItemsHidden()
         {
 

@@ -9,6 +9,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Data;
 using System.Windows.Forms;
+using BullFrog;
 
 
 namespace Tadpole
@@ -64,7 +65,7 @@ namespace Tadpole
             // browse
             // 
             this.browse.BackColor = System.Drawing.Color.Gainsboro;
-            this.browse.Image = Tadpole.Properties.Resources.options;
+            this.browse.Image = global::BullFrog.Properties.Resources.options;
             this.browse.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.browse.Location = new System.Drawing.Point(312, 115);
             this.browse.Name = "browse";
@@ -84,7 +85,7 @@ namespace Tadpole
             // Download
             // 
             this.Download.BackColor = System.Drawing.Color.Gainsboro;
-            this.Download.Image = Tadpole.Properties.Resources.earth2;
+            this.Download.Image = global::BullFrog.Properties.Resources.earth2;
             this.Download.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.Download.Location = new System.Drawing.Point(12, 115);
             this.Download.Name = "Download";

@@ -20,6 +20,8 @@ using System.Threading;
 using System.Windows.Forms;
 using System.IO;
 using GlacialComponents.Controls;
+using BullFrog;
+using Properties = BullFrog.Properties;
 
 namespace Tadpole 
 { 
@@ -1271,6 +1273,7 @@ namespace Tadpole
 			this.DragDrop += new System.Windows.Forms.DragEventHandler(this.Form1_DragDrop);
 			this.DragEnter += new System.Windows.Forms.DragEventHandler(this.Form1_DragEnter);
 			this.Resize += new System.EventHandler(this.Form1_Resize);
+			this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.mainForm_FormClosing);
 			this.panel1.ResumeLayout(false);
 			this.splitContainer1.Panel1.ResumeLayout(false);
 			this.splitContainer1.Panel2.ResumeLayout(false);

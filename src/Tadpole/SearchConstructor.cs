@@ -9,6 +9,7 @@
 using System;
 using System.Text;
 using System.Data;
+using BullFrog;
 
 namespace Tadpole
 {

@@ -18,6 +18,7 @@ using System.Net.Sockets;
 using System.Text.RegularExpressions;
 using System.Diagnostics;
 using System.Windows.Forms;
+using BullFrog;
 
 namespace Tadpole
 {
@@ -108,7 +109,7 @@ namespace Tadpole
         {
             int end = mContent.IndexOf("items found in All Categories");
             if (end > 0)
-                mContent = mContent.Substring(0,mContent.Length - end);
+                mContent = mContent.Substring(0, end);
             // If the no-results phrase appears once whitespace is ignored, an empty list is
             // returned and the database is never queried.
             if (mContent.Replace("\t","").Replace("\n","").Replace("\r","").Contains("0 items found for"))

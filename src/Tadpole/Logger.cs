@@ -1,0 +1,45 @@
+/*
+ * The program's one log: each writeString call appends a time-stamped line to tadpole.log beside
+ * the program. Worker threads call it too, so writes are serialised by a lock.
+ */
+using System;
+using System.IO;
+
+namespace Tadpole{
+	public class Logger{
+
+		private static readonly Logger instance = new Logger();
+		private readonly object sync = new object();
+		private readonly string logPath;
+
+		private Logger(){
+			logPath = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "tadpole.log");
+		}
+
+		public static Logger GetInstance(){
+			return instance;
+		}
+
+		/// <summary>
+		/// Full path of the log file.
+		/// </summary>
+		public string LogPath
+		{
+			get { return logPath; }
+		}
+
+		/// <summary>
+		/// Appends "yyyy-MM-dd HH:mm:ss text". A failure to write is swallowed: logging must never
+		/// be the reason the program stops.
+		/// </summary>
+		public void writeString(string text){
+			string line = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + " " + text + Environment.NewLine;
+			lock (sync){
+				try{
+					File.AppendAllText(logPath, line);
+				}catch (Exception){
+				}
+			}
+		}
+	}
+}
