@@ -23,7 +23,7 @@ search.ebay.com/<saved url> (search results by the keyword words), any .../Refin
 lists), thumbs*.ebaystatic.com, i.ebayimg.com, pics.ebaystatic.com (generated PNG pictures),
 www.app-home.example (version.htm, download.htm, help.htm, /). Anything else: 404.
 """
-import argparse, datetime, html, json, os, re, struct, sys, zlib
+import argparse, datetime, html, json, os, re, struct, zlib
 from http.server import BaseHTTPRequestHandler, ThreadingHTTPServer
 from urllib.parse import urlsplit, unquote
 
