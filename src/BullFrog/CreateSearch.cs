@@ -1314,9 +1314,9 @@ namespace BullFrog
 		private void loadMotorValues()
 		{
 			MotorsCategories mctg = new MotorsCategories();
-			this.comboBoxCarMakes.DataSource = mctg.selectCars();
 			this.comboBoxCarMakes.DisplayMember = "DisplayName";
 			this.comboBoxCarMakes.ValueMember = "ValueName";
+			this.comboBoxCarMakes.DataSource = mctg.selectCars();
 			this.comboBoxCarMakes.SelectedIndex = 0;
 
 			this.comboBoxTransmission.DataSource = MotorsCategories.getTransmissions();
@@ -1335,9 +1335,9 @@ namespace BullFrog
 			this.comboBoxMilesWithin.ValueMember = "ValueName";
 			this.comboBoxMilesWithin.SelectedIndex = 0;
 			
-			this.comboBoxBykeMake.DataSource = mctg.selectBykes();
 			this.comboBoxBykeMake.DisplayMember = "DisplayName";
 			this.comboBoxBykeMake.ValueMember = "ValueName";
+			this.comboBoxBykeMake.DataSource = mctg.selectBykes();
 			this.comboBoxBykeMake.SelectedIndex = 0;
 			
 			

@@ -59,8 +59,8 @@ namespace BullFrog
         public static string includeCompleteListingToken = "fis";
         public static string allWordsToken = "fswc";
         public static string excludeWordsToken = "few";
-        public static string maxPriceToken = "saprclo";
-        public static string minPriceToken = "saprchi";
+        public static string maxPriceToken = "saprchi";
+        public static string minPriceToken = "saprclo";
         public static string fromSellerToken = "fss";
         public static string sellerIncExcToken = "saslop";
         public static string sellerIdToken = "sasl";
@@ -709,7 +709,7 @@ namespace BullFrog
                 mUrl.Append(addT(itemsLocatedInToken));
                 mUrl.Append(m_itemsLocatedInCountry);
             }
-            if (m_preferedLocationSite != null)
+            if (m_itemsAvailableToCountry != null)
             {
                 mUrl.Append(addT(itemsAvailableAtToken));
                 mUrl.Append(m_itemsAvailableToCountry);

@@ -116,6 +116,7 @@ namespace BullFrog {
                     }
                 }
                 while (count > 0);
+                response.Close();
             }
             catch (System.Exception ex){
                 if (!ex.Message.Contains("Thread"))

@@ -140,7 +140,7 @@ namespace Tadpole.Tests
         {
             var json = new JavaScriptSerializer();
             var data = json.Deserialize<Dictionary<string, object>>(File.ReadAllText(DataFile));
-            var listing = ((IEnumerable<object>)data["listings"]).Cast<Dictionary<string, object>>().First(l => l["id"].ToString() == id);
+            var listing = ((System.Collections.ArrayList)data["listings"]).Cast<Dictionary<string, object>>().First(l => l["id"].ToString() == id);
             listing[field] = value;
             File.WriteAllText(DataFile, json.Serialize(data));
         }
