@@ -2611,7 +2611,7 @@ namespace Tadpole
 				{
 					temp[i] = statusBox.Lines[start + i];
 				}
-				statusBox.Lines = temp;
+				statusBox.Text = string.Join("\n", temp);
 			}
 		}
 		/// <summary>
