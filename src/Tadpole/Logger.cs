@@ -21,24 +21,12 @@ namespace Tadpole{
 		}
 
 		/// <summary>
-		/// Full path of the log file.
-		/// </summary>
-		public string LogPath
-		{
-			get { return logPath; }
-		}
-
-		/// <summary>
-		/// Appends "yyyy-MM-dd HH:mm:ss text". A failure to write is swallowed: logging must never
-		/// be the reason the program stops.
+		/// Appends "yyyy-MM-dd HH:mm:ss text".
 		/// </summary>
 		public void writeString(string text){
 			string line = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + " " + text + Environment.NewLine;
 			lock (sync){
-				try{
-					File.AppendAllText(logPath, line);
-				}catch (Exception){
-				}
+				File.AppendAllText(logPath, line);
 			}
 		}
 	}

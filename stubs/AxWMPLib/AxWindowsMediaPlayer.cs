@@ -32,10 +32,6 @@ namespace AxWMPLib{
 		/// <summary>The URL that the last play() started, or null after stop().</summary>
 		public string PlayingURL { get; internal set; }
 
-		public int PlayCount { get; internal set; }
-
-		public int StopCount { get; internal set; }
-
 		public void BeginInit(){
 		}
 
@@ -59,13 +55,11 @@ namespace WMPLib{
 		public void play(){
 			player.Playing = true;
 			player.PlayingURL = player.URL;
-			player.PlayCount++;
 		}
 
 		public void stop(){
 			player.Playing = false;
 			player.PlayingURL = null;
-			player.StopCount++;
 		}
 	}
 }

@@ -12,12 +12,12 @@ using System.Windows.Forms;
 
 namespace GlacialComponents.Controls
 {
-	public enum GLActivatedEmbeddedTypes { None, UserType, TextBox, ComboBox, DateTimePicker }
-	public enum GLControlStyles { Normal, SuperFlat, XP }
+	public enum GLActivatedEmbeddedTypes { None }
+	public enum GLControlStyles { Normal, SuperFlat }
 	public enum GLGridLines { gridNone, gridHorizontal, gridVertical, gridBoth }
 	public enum GLGridLineStyles { gridNone, gridSolid, gridDashed }
-	public enum GLGridTypes { gridNormal, gridOnExists }
-	public enum SortTypes { None, InsertionSort, MergeSort, QuickSort }
+	public enum GLGridTypes { gridOnExists }
+	public enum SortTypes { InsertionSort }
 
 	/// <summary>A column: its header text, width and alignment. One object may sit in several lists.</summary>
 	public class GLColumn
@@ -43,7 +43,6 @@ namespace GlacialComponents.Controls
 		public int Count { get { return columns.Count; } }
 		public GLColumn this[int index] { get { return columns[index]; } }
 
-		public void Add(GLColumn column) { if (column != null) columns.Add(column); Changed(); }
 
 		/// <summary>Adds the columns in order; null entries (a partly filled array) are skipped.</summary>
 		public void AddRange(GLColumn[] newColumns)
@@ -108,12 +107,6 @@ namespace GlacialComponents.Controls
 		public GLSubItemCollection SubItems { get; private set; }
 		public object Tag { get; set; }
 
-		public string Text
-		{
-			get { return SubItems.Count > 0 ? SubItems[0].Text : ""; }
-			set { if (SubItems.Count == 0) SubItems.Add(value); else SubItems[0].Text = value; }
-		}
-
 		/// <summary>Color.Empty: the list's (or alternating) background.</summary>
 		public Color BackColor { get { return backColor; } set { backColor = value; Changed(); } }
 
@@ -151,10 +144,9 @@ namespace GlacialComponents.Controls
 			int n = Math.Max(1, owner.Columns.Count);
 			for (int i = 0; i < n; i++)
 				item.SubItems.Add(i == 0 ? text : "");
-			return Add(item);
+			Insert(items.Count, item);
+			return item;
 		}
-
-		public GLItem Add(GLItem item) { Insert(items.Count, item); return item; }
 
 		public void Insert(int index, GLItem item)
 		{
