@@ -166,7 +166,7 @@ namespace Tadpole.Tests
         }
 
         [Fact]
-        public void SearchNowOpensTheSearchAndTheStoresSearch()
+        public void SearchNowOpensTheSearchTheStoresSearchAndTheInstructions()
         {
             using (var h = new Harness())
             {
@@ -174,10 +174,12 @@ namespace Tadpole.Tests
                 Save(cs, "pocket watch", "Watches");
                 Get<CheckBox>(cs, "checkSearchAlongStores").Checked = true;
                 Click(cs, "button4");
+                Call(cs, "linkLabel1_LinkClicked", null, null);
 
-                string[] opened = OpenedAfter(h, 2);
+                string[] opened = OpenedAfter(h, 3);
                 Assert.Contains(Rover + "search.ebay.com/" + Rows("select url from saves").Rows[0][0], opened);
                 Assert.Contains(opened, a => a.StartsWith(Rover + "search.stores.ebay.com/pocket-watch_W0QQsacatZ0"));
+                Assert.Contains("http://www.helpdesk.example/help.htm#search", opened);
             }
         }
 
