@@ -2598,7 +2598,7 @@ namespace Tadpole
 		}
 
 		/// <summary>
-		/// Keeps only the last five lines. Assigning Lines raises TextChanged again, which then
+		/// Keeps only the last five lines. Assigning Text raises TextChanged again, which then
 		/// finds five lines and stops.
 		/// </summary>
 		private void statusBox_TextChanged(object sender, EventArgs e)
