@@ -46,40 +46,17 @@ namespace Tadpole
 				alertMinutes.Add(interval.Minutes);
 				alertInterval.Items.Add(interval.Minutes + " minutes");
 			}
-			alertInterval.SelectedIndex = 0;
-			DataTable t = itemOptions.selectSingleOption(itemId);
-			if (t != null && t.Rows.Count > 0)
-				loadRow(t.Rows[0]);
+			loadRow(itemOptions.selectSingleOption(itemId).Rows[0]);
 		}
 
 		private void loadRow(DataRow row)
 		{
-			int minutes = 0;
-			try { minutes = Convert.ToInt32(row["alert"]); } catch (Exception) { }
-			int index = alertMinutes.IndexOf(minutes);
-			if (index < 0)
-			{
-				// A stored interval that is not offered is kept as an extra entry.
-				alertMinutes.Add(minutes);
-				index = alertInterval.Items.Add(minutes + " minutes");
-			}
-			alertInterval.SelectedIndex = index;
-			popOnChange.Checked = readBool(row["popOnChange"]);
-			playSound.Checked = readBool(row["playSound"]);
-			soundPath.Text = row["soundPath"] == DBNull.Value ? "" : row["soundPath"].ToString();
-			priceLimit.Text = row["priceLimit"] == DBNull.Value ? "" : row["priceLimit"].ToString();
-			showOnChange.Checked = readBool(row["showOnChange"]);
-		}
-
-		/// <summary>
-		/// BOOLEAN columns come back as System.Boolean; null or unreadable values count as false.
-		/// </summary>
-		private static bool readBool(object value)
-		{
-			if (value == null || value == DBNull.Value)
-				return false;
-			bool result;
-			return bool.TryParse(value.ToString(), out result) ? result : value.ToString() == "1";
+			alertInterval.SelectedIndex = alertMinutes.IndexOf(Convert.ToInt32(row["alert"]));
+			popOnChange.Checked = (bool)row["popOnChange"];
+			playSound.Checked = (bool)row["playSound"];
+			soundPath.Text = row["soundPath"].ToString();
+			priceLimit.Text = row["priceLimit"].ToString();
+			showOnChange.Checked = (bool)row["showOnChange"];
 		}
 
 		private void browseSound_Click(object sender, EventArgs e)
@@ -107,17 +84,14 @@ namespace Tadpole
 			}
 			var opts = new itemOptions();
 			DataTable t = opts.selectOptions(itemId);
-			if (t != null && t.Rows.Count > 0)
-			{
-				DataRow row = t.Rows[0];
-				row["alert"] = alertInterval.SelectedIndex < 0 ? 0 : alertMinutes[alertInterval.SelectedIndex];
-				row["popOnChange"] = popOnChange.Checked;
-				row["playSound"] = playSound.Checked;
-				row["soundPath"] = soundPath.Text;
-				row["priceLimit"] = limit;
-				row["showOnChange"] = showOnChange.Checked;
-				opts.updateDb(t);
-			}
+			DataRow row = t.Rows[0];
+			row["alert"] = alertMinutes[alertInterval.SelectedIndex];
+			row["popOnChange"] = popOnChange.Checked;
+			row["playSound"] = playSound.Checked;
+			row["soundPath"] = soundPath.Text;
+			row["priceLimit"] = limit;
+			row["showOnChange"] = showOnChange.Checked;
+			opts.updateDb(t);
 			this.DialogResult = DialogResult.OK;
 			this.Close();
 		}
