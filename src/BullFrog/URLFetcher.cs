@@ -31,13 +31,14 @@ namespace BullFrog {
         {
             StringBuilder sb = new StringBuilder();
             byte[] buf = new byte[8192];
+            HttpWebResponse response = null;
 
             try
             {     
                 HttpWebRequest request = (HttpWebRequest)WebRequest.Create(url);
                 request.UserAgent = "Firefox"; 
                 request.AllowAutoRedirect = true;
-                HttpWebResponse response = (HttpWebResponse)request.GetResponse();
+                response = (HttpWebResponse)request.GetResponse();
                 Stream resStream = response.GetResponseStream();
                 string tempString = null;
                 int count = 0;
@@ -76,6 +77,11 @@ namespace BullFrog {
                     throw new FileNotFoundException("Auction can not be opened! " + ex.Message);
                 }
             }
+            finally
+            {
+                if (response != null)
+                    response.Close();
+            }
             return sb.ToString();
         }
 
@@ -88,13 +94,14 @@ namespace BullFrog {
 
             StringBuilder sb = new StringBuilder();
             byte[] buf = new byte[8192];
+            HttpWebResponse response = null;
             
             try
             {         
                 HttpWebRequest request = (HttpWebRequest)WebRequest.Create(url);       
                 request.UserAgent = "Firefox";
                 request.AllowAutoRedirect = true;
-                HttpWebResponse response = (HttpWebResponse)request.GetResponse();
+                response = (HttpWebResponse)request.GetResponse();
                 Stream resStream = response.GetResponseStream();
                 string tempString = null;
                 int count = 0;
@@ -116,13 +123,17 @@ namespace BullFrog {
                     }
                 }
                 while (count > 0);
-                response.Close();
             }
             catch (System.Exception ex){
                 if (!ex.Message.Contains("Thread"))
                 {
                     throw new FileNotFoundException("Auction can not be opened! " + ex.Message);    
                 }
+            }
+            finally
+            {
+                if (response != null)
+                    response.Close();
             }
             return sb.ToString();
         }

@@ -99,6 +99,21 @@ namespace Tadpole.Tests
         }
 
         [Fact]
+        public void FetchesThatFailLeaveNoConnectionOpen()
+        {
+            using (var h = new Harness())
+            {
+                const string page = "http://cgi.ebay.com/ws/eBayISAPI.dll?ViewItem&item=";
+                h.SetListing(Watch, "title", "This listing has been removed by the seller");
+                var fetcher = new URLFetcher();
+                Assert.Throws<FileNotFoundException>(() => fetcher.fetch(page + Watch));
+                Assert.Throws<FileNotFoundException>(() => fetcher.fetchWithUserAndPassWord(page + Watch, "", ""));
+
+                Assert.Contains("Item number:", fetcher.fetch(page + Vase));
+            }
+        }
+
+        [Fact]
         public void DeleteRemovesTheSelectedAuction()
         {
             using (var h = new Harness())
