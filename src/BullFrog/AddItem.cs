@@ -33,9 +33,10 @@ namespace BullFrog
 					}else{
 						fetch = "http://cgi.ebay.com/ws/eBayISAPI.dll?ViewItem&item=" + this.idUrl.Text;
 					}
-					// Shown before the fetch because the fetch and parse run on the UI thread and
-					// the form waits until they finish.
+					// Shown and painted before the fetch because the fetch and parse run on the UI
+					// thread and the form waits until they finish.
 					this.label1.Visible = true;
+					this.label1.Refresh();
 					URLFetcher fetcher = new URLFetcher();
 					string webContent = fetcher.fetch(fetch);
 					item fetchedContent = new BullFrog.item();
@@ -51,8 +52,10 @@ namespace BullFrog
 						fetchedContent.saveItem();
 						this.idUrl.Text ="";
 					}
-				}catch(System.ArgumentNullException){
+				}catch(System.Exception){
+					MessageBox.Show("Could not find information about this Item");
 				}
+				this.label1.Visible = false;
 			}
 		}
 

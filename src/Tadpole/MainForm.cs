@@ -1777,7 +1777,7 @@ namespace Tadpole
 		        idUrl.Text = "";
 		        loadWatchAuctionList();
 		    }
-		    catch (ArgumentNullException es)
+		    catch (Exception es)
 		    {
 		        statusBox.Text += "Could not find information about this Item\n";
 		        MessageBox.Show("Could not find information about this Item");

@@ -64,9 +64,10 @@ namespace Tadpole.Tests
                 Add(form, Watch);
                 Add(form, "http://cgi.ebay.com/ws/eBayISAPI.dll?ViewItem&item=" + Watch);
                 Add(form, "http://www.app-home.example/help.htm");
+                Add(form, "999999999999");
 
                 Assert.Equal(new[] { "Please enter Auction Id or URL", "Auction Already exists in the Database",
-                    "Could not find information about this Item" }, h.Messages);
+                    "Could not find information about this Item", "Could not find information about this Item" }, h.Messages);
                 Assert.Equal(1, Rows("select * from items").Rows.Count);
             }
         }
