@@ -23,6 +23,17 @@ namespace BullFrog
 			dt = GetTable();
 		}
 
+		/// <summary>
+		/// With true, also fetches the RefineSearch page that the get methods read.
+		/// </summary>
+		public Combos(bool fetch) : this()
+		{
+			if(fetch){
+				URLFetcher fetcher = new URLFetcher();
+				m_content = fetcher.fetch(categoryURL);
+			}
+		}
+
 		private DataTable GetTable(){
 			DBConnection db = new DBConnection();
 			DataSet ds = db.Select("select DisplayName, ValueName, token, id from comboValues");
@@ -56,7 +67,7 @@ namespace BullFrog
 		/// so running it again appends another set.
 		/// </summary>
 		public static void updateCountries(){
-			Combos combos = new Combos();
+			Combos combos = new Combos(true);
 			foreach(ComboItem ci in combos.getCountries()){
 				DBConnection x = new DBConnection();
 				x.Modify("insert into comboValues (token, DisplayName, ValueName) values (\"" +"salic" +"\", \"" + escape(ci.DisplayName)+"\", \""+escape(ci.ValueName)+"\")");
@@ -64,7 +75,7 @@ namespace BullFrog
 		}
 
 		public static void updatePopularCities(){
-			Combos combos = new Combos();
+			Combos combos = new Combos(true);
 			foreach(ComboItem ci in combos.getPopulatCities()){
 				DBConnection x = new DBConnection();
 				x.Modify("insert into comboValues (token, DisplayName, ValueName) values (\"" +"fsct" +"\", \"" + escape(ci.DisplayName)+"\", \""+escape(ci.ValueName)+"\")");
@@ -82,7 +93,7 @@ namespace BullFrog
 			return m_list;
 		}
 		public static void updateCurrency(){
-			Combos combos = new Combos();
+			Combos combos = new Combos(true);
 			foreach(ComboItem ci in combos.getCurency()){
 				DBConnection x = new DBConnection();
 				x.Modify("insert into comboValues (token, DisplayName, ValueName) values (\"" +"sacur" +"\", \"" + escape(ci.DisplayName)+"\", \""+escape(ci.ValueName)+"\")");
@@ -100,7 +111,7 @@ namespace BullFrog
 			return m_list;
 		}
 		public static void updateMultipleItems(){
-			Combos combos = new Combos();
+			Combos combos = new Combos(true);
 			foreach(ComboItem ci in combos.getMultipleItems()){
 				DBConnection x = new DBConnection();
 				x.Modify("insert into comboValues (token, DisplayName, ValueName) values (\"" +"sacqyop" +"\", \"" + escape(ci.DisplayName)+"\", \""+escape(ci.ValueName)+"\")");
@@ -119,7 +130,7 @@ namespace BullFrog
 		}
 
 		public static void updateMoreBuyOptions(){
-			Combos combos = new Combos();
+			Combos combos = new Combos(true);
 			foreach(ComboItem ci in combos.getMoreBuyOptions()){
 				DBConnection x = new DBConnection();
 				x.Modify("insert into comboValues (token, DisplayName, ValueName) values (\"" +"saobfmts" +"\", \"" + escape(ci.DisplayName)+"\", \""+escape(ci.ValueName)+"\")");
@@ -137,7 +148,7 @@ namespace BullFrog
 			return m_list;
 		}
 		public static void updateListingTime(){
-			Combos combos = new Combos();
+			Combos combos = new Combos(true);
 			foreach(ComboItem ci in combos.getListingTime()){
 				DBConnection x = new DBConnection();
 				x.Modify("insert into comboValues (token, DisplayName, ValueName) values (\"" +"ftrv" +"\", \"" + escape(ci.DisplayName)+"\", \""+escape(ci.ValueName)+"\")");
@@ -155,7 +166,7 @@ namespace BullFrog
 			return m_list;
 		}
 		public static void updateSortBy(){
-			Combos combos = new Combos();
+			Combos combos = new Combos(true);
 			foreach(ComboItem ci in combos.getSortBy()){
 				DBConnection x = new DBConnection();
 				x.Modify("insert into comboValues (token, DisplayName, ValueName) values (\"" +"fsop" +"\", \"" + escape(ci.DisplayName)+"\", \""+escape(ci.ValueName)+"\")");

@@ -410,7 +410,7 @@ namespace BullFrog
 			if(radioPreferedLocat.Checked)
 			{
 				searchConstructor.PreferedLocation = "4&amp;floc=1";
-				searchConstructor.PreferedLocationSite = ebaySites.SelectedIndex.ToString();
+				searchConstructor.PreferedLocationSite = ebaySites.SelectedValue.ToString();
 			}
 			if(radioItemLocatedIn.Checked)
 			{

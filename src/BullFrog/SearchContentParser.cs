@@ -61,7 +61,7 @@ namespace BullFrog
             
             // Tabs and line breaks are removed first, because the page may split this phrase
             // across lines.
-            if (mContent.Replace("\t","").Replace("\n","").Replace("\r","").Contains("0 items found for")) {
+            if (Regex.IsMatch(mContent.Replace("\t","").Replace("\n","").Replace("\r",""), "\\b0 items found for")) {
                 return new ArrayList();
             }
 
@@ -226,7 +226,16 @@ namespace BullFrog
             byte[] content;
 
             HttpWebRequest request = (HttpWebRequest)WebRequest.Create(image);
-            WebResponse response = request.GetResponse();
+            WebResponse response;
+            try
+            {
+                response = request.GetResponse();
+            }
+            catch (WebException)
+            {
+                // A thumbnail that cannot be had gets the same icon as a listing without one.
+                response = WebRequest.Create("http://pics.ebaystatic.com/aw/pics/icon/iconPic_20x20.gif").GetResponse();
+            }
             Stream stream = response.GetResponseStream();
             using (BinaryReader br = new BinaryReader(stream))
             {

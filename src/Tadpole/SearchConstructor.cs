@@ -154,8 +154,8 @@ namespace Tadpole
         public static String includeCompleteListingToken = "fis";
         public static String allWordsToken = "fswc";
         public static String excludeWordsToken = "few";
-        public static String maxPriceToken = "saprclo";
-        public static String minPriceToken = "saprchi";
+        public static String maxPriceToken = "saprchi";
+        public static String minPriceToken = "saprclo";
 
         public static String fromSellerToken = "fss";
         public static String sellerIncExcToken = "saslop";
@@ -280,7 +280,7 @@ namespace Tadpole
                 buffer.Append(addT(itemsLocatedInToken));
                 buffer.Append(m_itemsLocatedInCountry);
             }
-            if (m_preferedLocationSite != null)
+            if (m_itemsAvailableToCountry != null)
             {
                 buffer.Append(addT(itemsAvailableAtToken));
                 buffer.Append(m_itemsAvailableToCountry);

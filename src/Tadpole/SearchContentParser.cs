@@ -112,7 +112,7 @@ namespace Tadpole
                 mContent = mContent.Substring(0, end);
             // If the no-results phrase appears once whitespace is ignored, an empty list is
             // returned and the database is never queried.
-            if (mContent.Replace("\t","").Replace("\n","").Replace("\r","").Contains("0 items found for"))
+            if (Regex.IsMatch(mContent.Replace("\t","").Replace("\n","").Replace("\r",""), "\\b0 items found for"))
                 return new ArrayList();
             string id;
             string title;
@@ -313,7 +313,13 @@ namespace Tadpole
             if (imageUrl == null || imageUrl.Equals(""))
                 imageUrl = "http://pics.ebaystatic.com/aw/pics/icon/iconPic_20x20.gif";
             WebRequest webreq = WebRequest.Create(imageUrl);
-            WebResponse resimg = webreq.GetResponse();
+            WebResponse resimg;
+            try {
+                resimg = webreq.GetResponse();
+            } catch (WebException) {
+                // A thumbnail that cannot be had gets the same icon as a listing without one.
+                resimg = WebRequest.Create("http://pics.ebaystatic.com/aw/pics/icon/iconPic_20x20.gif").GetResponse();
+            }
             Stream st = resimg.GetResponseStream();
             byte[] imageFromURL;
             using (BinaryReader br = new BinaryReader(st))

@@ -201,6 +201,44 @@ namespace Tadpole.Tests
                 Assert.Contains("QQsaprchiZ50QQ", url);
                 Assert.Contains("QQflsZ2QQ", url);
                 Assert.Contains("QQsaatcZ2QQ", url);
+
+                Get<RadioButton>(cs, "radioPreferedLocat").Checked = true;
+                ComboBox sites = Get<ComboBox>(cs, "ebaySites");
+                sites.SelectedIndex = sites.FindStringExact("North America");
+                Click(cs, "button4");
+                Assert.Contains("QQsargnZ3", OpenedAfter(h, 2)[1]);
+
+                string other = new Tadpole.SearchConstructor { Keyword = "pocket watch", MinPrice = "5", MaxPrice = "50", ItemsAvailableToCountry = "2" }.generatedUrl;
+                Assert.Contains("QQsaprcloZ5QQ", other);
+                Assert.Contains("QQsaprchiZ50QQ", other);
+                Assert.Contains("QQsaatcZ2", other);
+            }
+        }
+
+        [Fact]
+        public void SearchListsAreRefreshedFromTheRefineSearchPage()
+        {
+            using (var h = new Harness())
+            {
+                new DBConnection().Modify("delete from comboValues where token = ?", "salic");
+                Combos.updateCountries();
+
+                Assert.Equal(new[] { "United States", "Canada", "United Kingdom", "Australia", "Germany" },
+                    Rows("select DisplayName from comboValues where token = ? order by id", "salic").Rows.Cast<DataRow>().Select(r => r[0]));
+            }
+        }
+
+        [Fact]
+        public void ResultsPagesWithACountEndingInZeroAreParsed()
+        {
+            using (var h = new Harness())
+            {
+                string page = "<p>10 items found for <b>pocket watch</b></p>\n<table class=\"li\"><tr><td><a href=\"http://cgi.ebay.com/ws/eBayISAPI.dll?ViewItem&item=110012345678\">"
+                    + "<img src=\"http://thumbs.ebaystatic.com/pict/110012345678.jpg\"></a></td><td><h3><a href=\"#\">Vintage Brass Pocket Watch</a></h3></td><td class=\"ebcPr\">US $12.50</td></tr></table>";
+                Assert.Single(new SearchContentParser(page).parse());
+                string rows = "<p>10 items found for <b>pocket watch</b></p>\n<tr class=\"single\"><td><a href=\"http://cgi.ebay.com/Vintage-Watch_W0QQitemZ110012345678\">"
+                    + "<img src=\"http://thumbs.ebaystatic.com/pict/110012345678.jpg\"></a></td><td><h3><a href=\"#\">Vintage Brass Pocket Watch</a></h3></td><td class=\"ebcPr\">US $12.50</td></tr>";
+                Assert.Single(new BullFrog.SearchContentParser(rows).parse());
             }
         }
 
