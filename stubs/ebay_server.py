@@ -13,6 +13,7 @@ computed from it, so editing the file changes what the next refresh sees:
               or text), bids, and an end: "ends_in_minutes" (minutes after THIS SERVER STARTED; may
               be negative) or "end" (absolute local time "2026-12-20T14:00:00"). "ended": true
               ends a listing at once; a past end time ends it too. Remove a listing -> 404.
+              "picture": false -> its pictures answer 404.
   categories  tree of {id, name, children}; LoadCategoryTree lists a node's children (mcat=0:
               the top level). Names only of letters, digits, spaces, - and &.
   selects     {select name: [[value, text], ...]} for the RefineSearch page; values are written
@@ -179,6 +180,8 @@ def answer(url):
         return 200, "text/html", search_page(data, rest, now).encode("cp1252", "replace")
     elif re.match(r"thumbs\d*\.ebaystatic\.com$|i\.ebayimg\.com$|pics\.ebaystatic\.com$", host):
         key = (re.findall(r"\d{5,}", path) or [path])[-1]
+        if any(str(x["id"]) == key and x.get("picture") is False for x in data.get("listings", [])):
+            return 404, "text/html", page("Not found", "<h1>404 Not Found</h1>").encode()
         size = (20, 20) if host.startswith("pics") else ((120, 90) if host.startswith("thumbs") else (200, 150))
         return 200, "image/png", png(size[0], size[1], colour(key))
     elif host == "www.app-home.example":

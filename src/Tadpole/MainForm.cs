@@ -2084,7 +2084,7 @@ namespace Tadpole
 			var searched = new DataTable();
 			searched.Columns.Add("id");
 			DataSet savedSearches = Combos.selectSavedSearches();
-			glacialList2.Items.Clear();
+			glacialList2.Invoke(new MethodInvoker(glacialList2.Items.Clear));
 		    updateItemValues(savedSearches.Tables["Table"], searched);
 			glacialList1.Invoke(bCompletedItemInfo, new object[] { "", EventArgs.Empty });
 		}
@@ -3014,7 +3014,7 @@ namespace Tadpole
 		private void manualUpdateSearchListItem()
 		{
 			string url = null;
-			ArrayList dtFoundItems = glacialList2.SelectedItems;
+			ArrayList dtFoundItems = (ArrayList)glacialList2.Invoke(new Func<ArrayList>(() => glacialList2.SelectedItems));
 			foreach (GLItem dr in dtFoundItems)
 			{
 				if (dr.Tag.ToString().Contains("QQ"))
@@ -3030,7 +3030,7 @@ namespace Tadpole
 				searchedSearchesView.RowFilter = "url<>'" + url + "'";
 				DataTable searched = DBConnection.CreateTable(searchedSearchesView);
 				DataSet toReload = Combos.selectSavedSearches();
-				glacialList2.Items.Clear();
+				glacialList2.Invoke(new MethodInvoker(glacialList2.Items.Clear));
 				updateItemValues(toReload.Tables["Table"], searched);
 				glacialList1.Invoke(bCompletedItemInfo, new object[] { "", EventArgs.Empty });
 			}

@@ -163,6 +163,7 @@ namespace Tadpole.Tests
         public void Dispose()
         {
             modalWatch.Stop();
+            Control.CheckForIllegalCrossThreadCalls = false;
             foreach (Form f in forms)
             {
                 var main = f as MainForm;

@@ -266,17 +266,23 @@ namespace Tadpole.Tests
         }
 
         [Fact]
-        public void RefreshThisSearchRefetchesOnlyTheSelectedSearch()
+        public void RefreshSearchResultsRefetchesTheSelectedSearchOrAll()
         {
             using (var h = new Harness())
             {
                 SeedResults();
+                h.SetListing("330011122233", "picture", false);
                 MainForm main = h.NewMainForm();
+                Control.CheckForIllegalCrossThreadCalls = true;
                 SelectRow(main, "Watches");
                 Call(main, "refreshThisSearToolStripMenuItem_Click", null, EventArgs.Empty);
 
                 Assert.True(WaitFor(() => Grid(main).Contains("Silver Pocket Watch Chain")));
                 Assert.Equal(new[] { "#Watches", "Vintage Brass Pocket Watch", "Silver Pocket Watch Chain", "#Coins", "Peace Silver Dollar 1922" }, Grid(main));
+
+                Call(main, "button1_Click_3", null, EventArgs.Empty);
+                Assert.True(WaitFor(() => Grid(main).Contains("Morgan Silver Dollar 1889")));
+                Assert.Equal(new[] { "#Watches", "Vintage Brass Pocket Watch", "Silver Pocket Watch Chain", "#Coins", "Morgan Silver Dollar 1889" }, Grid(main));
             }
         }
 
