@@ -715,7 +715,7 @@ namespace BullFrog
 								ComboBox cbox = (ComboBox) c2;
 
 								String name = cbox.Name;	
-								String val =  cbox.SelectedValue.ToString();
+								String val =  cbox.SelectedValue + "";
 												
 								ComboItem ci1 = new ComboItem(name,val);
 								strac.Add(ci1);
@@ -991,7 +991,8 @@ namespace BullFrog
 			DataTable dtt = s.getRawDataSet();
 			dtt.PrimaryKey = new DataColumn[]{dtt.Columns["savedSearches"]};
 			DataRow dr =  dtt.Rows.Find(savedSearches.SelectedValue.ToString());
-			dr.Delete();
+			if(dr != null)
+				dr.Delete();
 			s.updateProfile(dtt);
 		}
 
@@ -1546,7 +1547,10 @@ namespace BullFrog
 
 		private void button9_Click(object sender, EventArgs e)
 		{
-			HiddenItems.unHideItemGroup(this.savedSearches.SelectedValue.ToString());
+			if(savedSearches.SelectedIndex != -1)
+			{
+				HiddenItems.unHideItemGroup(this.savedSearches.SelectedValue.ToString());
+			}
 		}
 
 	}

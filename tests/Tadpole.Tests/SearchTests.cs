@@ -315,6 +315,7 @@ namespace Tadpole.Tests
         {
             using (var h = new Harness())
             {
+                Click(Dialog(h), "button9");
                 SeedResults();
                 new DBConnection().Modify("insert into hiddenItems (itemId, savedSearch) values (?, ?)", "660012121212", "1");
                 new DBConnection().Modify("insert into hiddenItems (itemId, savedSearch) values (?, ?)", "770000000001", "2");
