@@ -67,15 +67,15 @@ namespace BullFrog
             // handle that.
             if(selectQuery.Length <= 1)
                 return null;
-            OleDbConnection mConnection = Connect();
-            DataSet mDS = new DataSet();
-            OleDbDataAdapter mDA = new OleDbDataAdapter();
-            OleDbCommandBuilder cb = new OleDbCommandBuilder(mDA);
-            mDA.SelectCommand = new OleDbCommand(selectQuery, mConnection);
-            mDA.Fill(mDS);
-            mConnection.Close();
-            mConnection.Dispose();
-            return mDS;
+            using (OleDbConnection mConnection = Connect())
+            {
+                DataSet mDS = new DataSet();
+                OleDbDataAdapter mDA = new OleDbDataAdapter();
+                OleDbCommandBuilder cb = new OleDbCommandBuilder(mDA);
+                mDA.SelectCommand = new OleDbCommand(selectQuery, mConnection);
+                mDA.Fill(mDS);
+                return mDS;
+            }
         }
 
         /// <summary>
@@ -84,27 +84,27 @@ namespace BullFrog
         /// </summary>
         public DataSet Select(string selectQuery, params object[] values)
         {
-            OleDbConnection mConnection = Connect();
-            DataSet mDS = new DataSet();
-            OleDbDataAdapter mDA = new OleDbDataAdapter();
-            mDA.SelectCommand = new OleDbCommand(selectQuery, mConnection);
-            foreach (object value in values)
-                mDA.SelectCommand.Parameters.AddWithValue("?", value ?? string.Empty);
-            mDA.Fill(mDS);
-            mConnection.Close();
-            mConnection.Dispose();
-            return mDS;
+            using (OleDbConnection mConnection = Connect())
+            {
+                DataSet mDS = new DataSet();
+                OleDbDataAdapter mDA = new OleDbDataAdapter();
+                mDA.SelectCommand = new OleDbCommand(selectQuery, mConnection);
+                foreach (object value in values)
+                    mDA.SelectCommand.Parameters.AddWithValue("?", value ?? string.Empty);
+                mDA.Fill(mDS);
+                return mDS;
+            }
         }
 
         public void Modify(string mod)
         {
             try
             {
-                OleDbConnection mConnection = Connect();
-                OleDbCommand cmd = new OleDbCommand(mod, mConnection);
-                cmd.ExecuteNonQuery();
-                mConnection.Close();
-                mConnection.Dispose();
+                using (OleDbConnection mConnection = Connect())
+                {
+                    OleDbCommand cmd = new OleDbCommand(mod, mConnection);
+                    cmd.ExecuteNonQuery();
+                }
             }
             catch (Exception e)
             {
@@ -116,15 +116,15 @@ namespace BullFrog
         {
             try
             {
-                OleDbConnection mConnection = Connect();
-                OleDbCommand cmd = new OleDbCommand(mod, mConnection);
-                // Positional binding: the order of values must match the "?" markers. Nulls are
-                // replaced by empty strings.
-                foreach (object value in values)
-                    cmd.Parameters.AddWithValue("?", value ?? string.Empty);
-                cmd.ExecuteNonQuery();
-                mConnection.Close();
-                mConnection.Dispose();
+                using (OleDbConnection mConnection = Connect())
+                {
+                    OleDbCommand cmd = new OleDbCommand(mod, mConnection);
+                    // Positional binding: the order of values must match the "?" markers. Nulls
+                    // are replaced by empty strings.
+                    foreach (object value in values)
+                        cmd.Parameters.AddWithValue("?", value ?? string.Empty);
+                    cmd.ExecuteNonQuery();
+                }
             }
             catch (Exception e)
             {
@@ -138,25 +138,27 @@ namespace BullFrog
         /// </summary>
         public void saveImage(string cmd, byte[] imagedata)
         {
-            OleDbConnection mConnection = Connect();
-            OleDbCommand myCommand = new OleDbCommand(cmd, mConnection);
-            OleDbParameter myParm = new OleDbParameter("@Image", OleDbType.Binary, imagedata.Length);
-            myParm.Value = imagedata;
-            myCommand.Parameters.Add(myParm);
-            myCommand.ExecuteNonQuery();
-            mConnection.Close();
+            using (OleDbConnection mConnection = Connect())
+            {
+                OleDbCommand myCommand = new OleDbCommand(cmd, mConnection);
+                OleDbParameter myParm = new OleDbParameter("@Image", OleDbType.Binary, imagedata.Length);
+                myParm.Value = imagedata;
+                myCommand.Parameters.Add(myParm);
+                myCommand.ExecuteNonQuery();
+            }
         }
 
         public MemoryStream getImage(string selectQuery)
         {
-            OleDbConnection mConnection = Connect();
-            OleDbDataAdapter mDA = new OleDbDataAdapter();
-            OleDbCommand cmd = new OleDbCommand(selectQuery, mConnection);
-            // ExecuteScalar returns the first column of the first row. If there is no row, or a DB
-            // null, the cast or the MemoryStream constructor fails.
-            byte[] myImage = (byte[])cmd.ExecuteScalar();
-            mConnection.Close();
-            mConnection.Dispose();
+            byte[] myImage;
+            using (OleDbConnection mConnection = Connect())
+            {
+                OleDbDataAdapter mDA = new OleDbDataAdapter();
+                OleDbCommand cmd = new OleDbCommand(selectQuery, mConnection);
+                // ExecuteScalar returns the first column of the first row. If there is no row, or a
+                // DB null, the cast or the MemoryStream constructor fails.
+                myImage = (byte[])cmd.ExecuteScalar();
+            }
             MemoryStream myMemStream = new MemoryStream(myImage);
             return myMemStream;
         }
