@@ -81,7 +81,7 @@ namespace BullFrog
                 sReturn = "ebay.com";
             }
 
-            if (sReturn.EndsWith("\\") )
+            if (sReturn.EndsWith("/") )
             {
                 sReturn = sReturn.Substring(0, sReturn.Length - 1);
             }

@@ -127,7 +127,7 @@ namespace BullFrog
                 bool isLeaf = bool.Parse(match[2].Value);
                 if(!isLeaf)
                 {
-                    // The " >" suffix marks a category with children. The ">" is removed again
+                    // The " >" suffix marks a category with children. It is removed again
                     // when a category is chosen.
                     displayText += " >";
                 }
@@ -237,28 +237,28 @@ namespace BullFrog
             if (listBox5.SelectedItem != null)
             {
                 ComboItem selectedCombo = (ComboItem)listBox5.SelectedItem;
-                selectedCombo.DisplayName = selectedCombo.DisplayName.Replace(">", "");
+                selectedCombo.DisplayName = selectedCombo.DisplayName.Replace(" >", "");
                 CreateSearch.selectedCombo = selectedCombo;
                 Close();
             }
             else if (listBox4.SelectedItem != null)
             {
                 ComboItem selectedCombo = (ComboItem)listBox4.SelectedItem;
-                selectedCombo.DisplayName = selectedCombo.DisplayName.Replace(">", "");
+                selectedCombo.DisplayName = selectedCombo.DisplayName.Replace(" >", "");
                 CreateSearch.selectedCombo = selectedCombo;
                 Close();
             }
             else if (listBox3.SelectedItem != null)
             {
                 ComboItem selectedCombo = (ComboItem)listBox3.SelectedItem;
-                selectedCombo.DisplayName = selectedCombo.DisplayName.Replace(">", "");
+                selectedCombo.DisplayName = selectedCombo.DisplayName.Replace(" >", "");
                 CreateSearch.selectedCombo = selectedCombo;
                 Close();
             }
             else if (listBox2.SelectedItem != null)
             {
                 ComboItem selectedCombo = (ComboItem)listBox2.SelectedItem;
-                selectedCombo.DisplayName = selectedCombo.DisplayName.Replace(">", "");
+                selectedCombo.DisplayName = selectedCombo.DisplayName.Replace(" >", "");
                 CreateSearch.selectedCombo = selectedCombo;
                 Close();
             }
