@@ -39,9 +39,8 @@ namespace BullFrog
 					this.label1.Refresh();
 					URLFetcher fetcher = new URLFetcher();
 					string webContent = fetcher.fetch(fetch);
-					item fetchedContent = new BullFrog.item();
 					ItemContentParser parser = new ItemContentParser(webContent);
-					fetchedContent = parser.parse();
+					item fetchedContent = parser.parse();
 					// The duplicate check uses the id parsed from the page, so a link and a bare
 					// number for the same listing are both caught.
 					if(item.exists(fetchedContent.id)){

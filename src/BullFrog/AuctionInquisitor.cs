@@ -124,10 +124,9 @@ namespace BullFrog
 		/// </summary>
 		void browse_Click(object sender, System.EventArgs e){
 			if (openFile.ShowDialog() == DialogResult.OK){
-				ApplicationProperties ap = new ApplicationProperties();
 				// Loads the stored properties so that saving writes back every other setting
 				// unchanged and replaces only AIPath.
-				ap = ApplicationProperties.getProperties();
+				ApplicationProperties ap = ApplicationProperties.getProperties();
 				ap.AIPath = openFile.FileName;
 				ap.setProperties();
 				this.Close();

@@ -48,9 +48,7 @@ namespace BullFrog
 			return value == null ? value : value.Replace("\"", "\"\"");
 		}
 		public ArrayList getCountries(){
-			ArrayList m_list = new ArrayList();
-			m_list = DisplayMatches(stripText(m_content, "salic"));
-			return m_list;
+			return DisplayMatches(stripText(m_content, "salic"));
 		}
 
 		/// <summary>
@@ -88,9 +86,7 @@ namespace BullFrog
 			return dv;
 		}
 		public ArrayList getPopulatCities(){
-			ArrayList m_list = new ArrayList();
-			m_list = DisplayMatches(stripText(m_content, "fsct"));
-			return m_list;
+			return DisplayMatches(stripText(m_content, "fsct"));
 		}
 		public static void updateCurrency(){
 			Combos combos = new Combos(true);
@@ -106,9 +102,7 @@ namespace BullFrog
 			return dv;
 		}
 		public ArrayList getCurency(){
-			ArrayList m_list = new ArrayList();
-			m_list = DisplayMatches(stripText(m_content, "sacur"));
-			return m_list;
+			return DisplayMatches(stripText(m_content, "sacur"));
 		}
 		public static void updateMultipleItems(){
 			Combos combos = new Combos(true);
@@ -124,9 +118,7 @@ namespace BullFrog
 			return dv;
 		}
 		public ArrayList getMultipleItems(){
-			ArrayList m_list = new ArrayList();
-			m_list = DisplayMatches(stripText(m_content, "sacqyop"));
-			return m_list;
+			return DisplayMatches(stripText(m_content, "sacqyop"));
 		}
 
 		public static void updateMoreBuyOptions(){
@@ -143,9 +135,7 @@ namespace BullFrog
 			return dv;
 		}
 		public ArrayList getMoreBuyOptions(){
-			ArrayList m_list = new ArrayList();
-			m_list = DisplayMatches(stripText(m_content, "saobfmts"));
-			return m_list;
+			return DisplayMatches(stripText(m_content, "saobfmts"));
 		}
 		public static void updateListingTime(){
 			Combos combos = new Combos(true);
@@ -161,9 +151,7 @@ namespace BullFrog
 			return dv;
 		}
 		public ArrayList getListingTime(){
-			ArrayList m_list = new ArrayList();
-			m_list = DisplayMatches(stripText(m_content, "ftrv"));
-			return m_list;
+			return DisplayMatches(stripText(m_content, "ftrv"));
 		}
 		public static void updateSortBy(){
 			Combos combos = new Combos(true);
@@ -178,9 +166,7 @@ namespace BullFrog
 			return dv;
 		}
 		public ArrayList getSortBy(){
-			ArrayList m_list = new ArrayList();
-			m_list = DisplayMatches(stripText(m_content, "fsop"));
-			return m_list;
+			return DisplayMatches(stripText(m_content, "fsop"));
 		}
 		public static DataSet selectSavedSearches(){
 			DBConnection x = new DBConnection();

@@ -572,8 +572,7 @@ namespace BullFrog
 			}
 			try
 			{
-				SearchConstructor searchConstructor = new SearchConstructor();
-				searchConstructor = this.setCriteria();
+				SearchConstructor searchConstructor = this.setCriteria();
 				
 				
 				searchConstructor.updateUrl(Int32.Parse(this.savedSearches.SelectedValue.ToString()));
@@ -622,8 +621,7 @@ namespace BullFrog
 							MessageBox.Show("Saved search with this name already exists.");
 							return;
 						}
-						SearchConstructor searchConstructor = new SearchConstructor();
-						searchConstructor = this.setCriteria();
+						SearchConstructor searchConstructor = this.setCriteria();
 						searchConstructor.updateUrl(Int32.Parse(this.savedSearches.SelectedValue.ToString()));
 						this.updateDbSearchvalues();
 						if(this.comboCats.Items.Count == 2)
@@ -644,8 +642,7 @@ namespace BullFrog
 					return;
 				}
 
-				SearchConstructor searchConstructor2 = new SearchConstructor();
-				searchConstructor2 = this.setCriteria();
+				SearchConstructor searchConstructor2 = this.setCriteria();
 				searchConstructor2.saveUrl(this.saveAsSearchName.Text);
 				this.updateSearchCombo();
 				this.insertDbSearchvalues();
@@ -840,7 +837,6 @@ namespace BullFrog
 
 		private void populateValues()
 		{		
-			DBConnection dbConnection =  new DBConnection();
 			this.generateTempStrings();
 			DataTable dtt = SearchProfiles.getProfilesDataSet();
 			DataView dtv = new DataView(dtt);
@@ -856,7 +852,6 @@ namespace BullFrog
 				MessageBox.Show("Could not find this profile settings");
 				return;
 			}
-			ArrayList astr = new ArrayList();
 
 			foreach(Control c in SearchSetup.Controls)
 			{
@@ -985,7 +980,6 @@ namespace BullFrog
 
 		private void deleteDbSearchvalues()
 		{
-			DBConnection dbConnection =  new DBConnection();
 			this.generateTempStrings();
 			SearchProfiles s = new SearchProfiles();
 			DataTable dtt = s.getRawDataSet();
@@ -999,7 +993,6 @@ namespace BullFrog
 		private void updateDbSearchvalues()
 		{
 			this.shouldUpdate = false ;
-			DBConnection dbConnection =  new DBConnection();
 			this.generateTempStrings();
 			SearchProfiles s = new SearchProfiles();
 			DataTable dtt = s.getRawDataSet();

@@ -25,8 +25,7 @@ namespace BullFrog
         protected OleDbConnection Connect()
         {
              
-            OleDbConnection conn = null;
-            conn = new OleDbConnection(strConnection);
+            OleDbConnection conn = new OleDbConnection(strConnection);
             
             conn.Open();
             return conn;
@@ -153,7 +152,6 @@ namespace BullFrog
             byte[] myImage;
             using (OleDbConnection mConnection = Connect())
             {
-                OleDbDataAdapter mDA = new OleDbDataAdapter();
                 OleDbCommand cmd = new OleDbCommand(selectQuery, mConnection);
                 // ExecuteScalar returns the first column of the first row. If there is no row, or a
                 // DB null, the cast or the MemoryStream constructor fails.

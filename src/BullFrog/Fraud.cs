@@ -107,7 +107,7 @@ namespace BullFrog
             {
                 // Only text that Int64.Parse accepts gets through. The parsed value is discarded
                 // and the raw text is passed on.
-                long aid = Int64.Parse(param);
+                Int64.Parse(param);
             }catch(Exception){
                 MessageBox.Show("Please insert a valid auction id");
                 return;
@@ -116,7 +116,7 @@ namespace BullFrog
             
             if (File.Exists(ai))
             {
-                Process p = Process.Start(ai, idUrl.Text);
+                Process.Start(ai, idUrl.Text);
                
             }
             else
@@ -128,7 +128,7 @@ namespace BullFrog
                 ai = props.AIPath;
                 if (File.Exists(ai))
                 {
-                    Process p = Process.Start(ai, idUrl.Text);
+                    Process.Start(ai, idUrl.Text);
                 }
                 else
                 {

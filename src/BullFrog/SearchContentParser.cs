@@ -65,8 +65,6 @@ namespace BullFrog
                 return new ArrayList();
             }
 
-            ArrayList results = new ArrayList();
-
             string id;
             string title;
             string price;
@@ -126,11 +124,8 @@ namespace BullFrog
         /// </summary>
         private GroupCollection DisplayMatches(string text, string regex)
         {
-            GroupCollection gc = null;
             Match m = Regex.Match(text.Replace("\r", "").Replace("\n", "").Replace("\t", ""), regex);
-            gc = m.Groups;
-          
-            return gc;
+            return m.Groups;
         }
 
         private string getId(string cont)
@@ -267,8 +262,7 @@ namespace BullFrog
                 return ;
             }
             SearchConstructor.updateFoundItems(searchIdInt, count);
-            ArrayList items = new ArrayList();
-            items = parse();
+            ArrayList items = parse();
             foreach(item i in items){
                 i.saveSearchItem(searchId);
             }

@@ -68,8 +68,7 @@ namespace BullFrog
 
             if (!isOnLoad)
             {
-                ArrayList results = new ArrayList();
-                results = parseResults(listBox1);
+                ArrayList results = parseResults(listBox1);
                 loading = true;
                 listBox2.DataSource = results;
 
@@ -115,11 +114,8 @@ namespace BullFrog
             foreach (Match m in mRecords)
             {
                 Match Categories = Regex.Match(m.Value, @"'Name', '([a-zA-Z0-9\s-&]+)");
-                GroupCollection match = null;
-                GroupCollection catGroup = null;
-
-                catGroup = Categories.Groups;
-                match = m.Groups;
+                GroupCollection catGroup = Categories.Groups;
+                GroupCollection match = m.Groups;
                 string displayText = catGroup[1].Value;
                 string ValueText = match[1].Value;
                 // bool.Parse accepts "true" or "false" in any case. Any other word throws
@@ -155,8 +151,7 @@ namespace BullFrog
                     if (!selectedCombo.isLeaf)
                     {
                         loading = true;
-                        ArrayList results = new ArrayList();
-                        results = parseResults(listBox2);
+                        ArrayList results = parseResults(listBox2);
                         listBox3.DataSource = results;
                         if (results.Count != 0)
                         {
@@ -184,8 +179,7 @@ namespace BullFrog
                     if (!selectedCombo.isLeaf)
                     {
                         loading = true;
-                        ArrayList results = new ArrayList();
-                        results = parseResults(listBox3);
+                        ArrayList results = parseResults(listBox3);
                         listBox4.DataSource = results;
                         if (results.Count != 0)
                         {
@@ -212,8 +206,7 @@ namespace BullFrog
                     if (!selectedCombo.isLeaf)
                     {
                         loading = true;
-                        ArrayList results = new ArrayList();
-                        results = parseResults(listBox4);
+                        ArrayList results = parseResults(listBox4);
                         listBox5.DataSource = results;
                         if (results.Count != 0)
                         {

@@ -132,10 +132,9 @@ namespace Tadpole
             // nothing.
             if (openFile.ShowDialog() == DialogResult.OK)
             {
-                ApplicationProperties appProp = new ApplicationProperties();
-                // Loads the stored properties, replacing the empty instance made on the line
-                // above, so the other settings are kept when they are written back.
-                appProp = ApplicationProperties.getProperties();
+                // Loads the stored properties, so the other settings are kept when they are
+                // written back.
+                ApplicationProperties appProp = ApplicationProperties.getProperties();
                 appProp.AIPath = openFile.FileName;
                 appProp.setProperties();
             }

@@ -1459,7 +1459,7 @@ namespace Tadpole
 		}
 		private void loadSearchForm()
 		{
-			CreateSearch n = new CreateSearch();
+			new CreateSearch();
 		}
 		private void Form1_Load(object sender, System.EventArgs e)
 		{
@@ -1516,9 +1516,8 @@ namespace Tadpole
 		        {
 		            URLFetcher uFetcher = new URLFetcher();
 		            string page = uFetcher.fetch(droppedUrl);
-		            item itemW = new item();
 		            ItemContentParser icp = new ItemContentParser(page);
-		            itemW = icp.parse();
+		            item itemW = icp.parse();
 		            // Checks the item id for a duplicate before saving, so this path never stores
 		            // one listing twice.
 		            if (item.exists(itemW.id))
@@ -1764,9 +1763,8 @@ namespace Tadpole
 		        }
 		        URLFetcher uf = new URLFetcher();
 		        string page = uf.fetch(url);
-		        item i = new item();
 		        ItemContentParser icp = new ItemContentParser(page);
-		        i = icp.parse();
+		        item i = icp.parse();
 		        if (item.exists(i.id))
 		        {
 		            statusBox.Text += "Auction Already exists in the Database\n";
@@ -2188,10 +2186,9 @@ namespace Tadpole
                 TimeSpan es = dNow - intervals[j].LastUpdated;
                 if (es.Minutes == intervals[j].Minutes)
                 {
-                    var dvCheck = new DataView();
                     // dvCheck is the shared view dv, so the RowFilter set next applies to dv for
                     // the rest of this call.
-                    dvCheck = dv;
+                    var dvCheck = dv;
                     intervals[j].LastUpdated = dNow;
                     dvCheck.RowFilter = "alert='" + es.Minutes + "'";
                     DataTable equalsHiddenRow = DBConnection.CreateTable(dvCheck);
@@ -2262,9 +2259,8 @@ namespace Tadpole
                     return;
                 }
 
-                var itemR = new item();
                 ItemContentParser icp = new ItemContentParser(page);
-                itemR = icp.parse();
+                var itemR = icp.parse();
 
                 var items1 = new item();
                 DataTable itemTable = items1.getItemById(row["itemID"].ToString());
@@ -2853,9 +2849,8 @@ namespace Tadpole
 						string url = "http://cgi.ebay.com/ws/eBayISAPI.dll?ViewItem&item=" + dr.Tag;
 						URLFetcher uf = new URLFetcher();
 						string page = uf.fetch(url);
-						item i = new item();
 						ItemContentParser icp = new ItemContentParser(page);
-						i = icp.parse();
+						item i = icp.parse();
 						if (item.exists(i.id))
 						{
 							statusBox.Text += "Auction Already exists in the Database\n";
@@ -3086,9 +3081,8 @@ namespace Tadpole
 						}
 						return;
 					}
-					var itemR = new item();
 					ItemContentParser icp = new ItemContentParser(page);
-					itemR = icp.parse();
+					var itemR = icp.parse();
 					var items1 = new item();
 					DataTable itemTable = items1.getItemById(theId);
 					DataRow dr1 = itemTable.Rows[0];

@@ -124,10 +124,8 @@ namespace Tadpole
             string bids = null;
             byte[] image;
             ArrayList items = new ArrayList();
-            ArrayList cons = new ArrayList();
             ArrayList titles = new ArrayList();
-            System.Collections.ArrayList containingItems = new ArrayList();
-            containingItems= getItems();
+            ArrayList containingItems = getItems();
             foreach (string cont in containingItems) {
                 id = getId(cont);
                 DBConnection conn = new DBConnection();
@@ -180,12 +178,10 @@ namespace Tadpole
 
         private GroupCollection DisplayMatches(string text, string regex)
         {
-            GroupCollection gc = null;
             // Strips line breaks and tabs, then returns the groups of the first match only; later
             // matches are ignored.
             Match m = Regex.Match(text.Replace("\r", "").Replace("\n", "").Replace("\t", ""), regex);
-            gc = m.Groups;
-            return gc;
+            return m.Groups;
         }
 
         private MatchCollection DisplayAllMatches(string text, string regex)
@@ -414,7 +410,6 @@ namespace Tadpole
             // white.
             for (int i = 0; i < bm.Width; i++){
                 for (int j = 0; j < bm.Height; j++){
-                    Color c = bm.GetPixel(i, j);
                     bm.SetPixel(i, j, Color.White);
                 }
             }
