@@ -183,7 +183,7 @@ namespace BullFrog
 			string strippedText = text.Remove(1, index);
 			int endIndex = strippedText.IndexOf("</select>");
 			string newSr = strippedText.Substring(1, endIndex);
-			return newSr.ToString();
+			return newSr;
 		}
 
 		/// <summary>

@@ -1021,7 +1021,7 @@ namespace BullFrog
 							TextBox tb = (TextBox) c2;
 							if(!tb.Text.Equals(dbValue1))
 							{
-								dr[c2.Name] = tb.Text.ToString();
+								dr[c2.Name] = tb.Text;
 							}
 						}
 							
@@ -1072,7 +1072,7 @@ namespace BullFrog
 						TextBox tb = (TextBox) c;
 						if(!tb.Text.Equals(dbValue))
 						{
-							dr[c.Name] =  tb.Text.ToString();
+							dr[c.Name] =  tb.Text;
 						}
 					}
 					

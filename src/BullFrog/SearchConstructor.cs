@@ -846,14 +846,14 @@ namespace BullFrog
         /// </summary>
         public void saveUrl(string name)
         {
-            string url = generatedUrl.ToString();
+            string url = generatedUrl;
             DBConnection con = new DBConnection();
             con.Modify("insert into saves (name, url) values (?, ?)", name, url);
         }
 
         public void updateUrl(int id)
         {
-            string url = generatedUrl.ToString();
+            string url = generatedUrl;
             DBConnection con = new DBConnection();
             con.Modify("update saves set url = ? where id = " + id, url);
         }
@@ -873,8 +873,8 @@ namespace BullFrog
             DBConnection con = new DBConnection();
             DataSet ds = con.Select("select id, name from saves where name = ?", name);
             DataTable dt = ds.Tables["Table"];
-            DataRow firstRow = (DataRow)dt.Rows[0];
-            ComboItem item = new ComboItem(firstRow["name"].ToString(), (String)firstRow["id"].ToString());
+            DataRow firstRow = dt.Rows[0];
+            ComboItem item = new ComboItem(firstRow["name"].ToString(), firstRow["id"].ToString());
             return item;
         }
 

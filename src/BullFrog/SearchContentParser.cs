@@ -247,7 +247,7 @@ namespace BullFrog
             // The page's total count is stored even when it is empty, because only the exact value
             // "0" stops here.
             Match c = Regex.Match(mContent, "<div class=\"count\">(\\d+)");
-            string count = c.Groups[1].Value.ToString();
+            string count = c.Groups[1].Value;
 
             if (count.Trim().Equals("0"))
                 return;

@@ -1601,7 +1601,7 @@ namespace Tadpole
 				// The image is added before the Deleted check, so the image index stays equal to j
 				// for every row.
 				var image = Image.FromStream(new MemoryStream((byte[]) imagesRow["item_image"]));
-				watchesImages.Images.Add((Image)image);
+				watchesImages.Images.Add(image);
 				if (dr.RowState != DataRowState.Deleted)
 				{
 					GLItem item = this.glacialList1.Items.Add("");
@@ -2344,7 +2344,7 @@ namespace Tadpole
 				Match m = r.Match(price);
 				if (m.Success)
 				{
-					price = m.Value.ToString();
+					price = m.Value;
 				}
 				nPrice = decimal.Parse(price);
 			}

@@ -340,7 +340,7 @@ namespace Tadpole
             // Group 4 holds the total-count digits, commas included, taken from either of the two
             // count markups; this must run before parse changes mContent.
             Match totalMatches = Regex.Match(mContent, "((<div class=\"count\">)|(<span class='countClass'>))([\\d\\,]+)");
-            string itemsFoundCount = totalMatches.Groups[4].Value.ToString();
+            string itemsFoundCount = totalMatches.Groups[4].Value;
             // Only the exact text "0" stops the save; when no count element is found the value is
             // empty, and the search is still updated and parsed.
             if (itemsFoundCount.Trim().Equals("0")) {
