@@ -194,15 +194,15 @@ namespace BullFrog
 		internal static ArrayList DisplayMatches(string text)
 		{
 			GroupCollection groups;
-			ArrayList countries = new ArrayList();
+			ArrayList options = new ArrayList();
 			string mtch = "<option value=\"((\\d|\\w|[&;=])+)\"\\W?(selected(=\"selected\")?\\W?)?(xmlns=\"http://www.w3.org/1999/xhtml\"\\W?)?>([^<]+)</option>";
 			MatchCollection results = Regex.Matches(text,mtch);
 			foreach(Match s in results)
 			{
 				groups = s.Groups;
-				countries.Add(new ComboItem(groups[6].Value.Replace("&amp;","&").Trim(),groups[1].Value.Trim()));
+				options.Add(new ComboItem(groups[6].Value.Replace("&amp;","&").Trim(),groups[1].Value.Trim()));
 			}
-			return countries;
+			return options;
 		}
 		/// <summary>
 		/// Each update builds its own Combos, so the cached table is reloaded before every step.

@@ -475,7 +475,7 @@ namespace BullFrog
 			}
 			if(this.checkBestOffer.Checked)
 			{
-				searchConstructor.BestBuy = "1" ;
+				searchConstructor.BestOffer = "1" ;
 			}
 			if(this.checkGivingOut.Checked)
 			{
@@ -694,10 +694,10 @@ namespace BullFrog
 	
 		private void generateTempStrings()
 		{
-			ArrayList strac = new ArrayList();
-			ArrayList strac1 = new ArrayList();
-			ArrayList strac2 = new ArrayList();
-			ArrayList strac3 = new ArrayList();
+			ArrayList comboBoxValues = new ArrayList();
+			ArrayList textBoxValues = new ArrayList();
+			ArrayList checkBoxValues = new ArrayList();
+			ArrayList radioButtonValues = new ArrayList();
 			foreach(Control c in SearchSetup.Controls)
 			{	
 				try
@@ -715,7 +715,7 @@ namespace BullFrog
 								String val =  cbox.SelectedValue + "";
 												
 								ComboItem ci1 = new ComboItem(name,val);
-								strac.Add(ci1);
+								comboBoxValues.Add(ci1);
 							}
 							
 							if (c2 is TextBox)
@@ -726,7 +726,7 @@ namespace BullFrog
 								String val = tb.Text;
 				
 								ComboItem ci1 = new ComboItem(name,val);
-								strac1.Add(ci1);
+								textBoxValues.Add(ci1);
 							}
 							if (c2 is RadioButton)
 							{
@@ -736,7 +736,7 @@ namespace BullFrog
 								String val = rb.Checked.ToString();
 				
 								ComboItem ci1 = new ComboItem(name,val);
-								strac3.Add(ci1);
+								radioButtonValues.Add(ci1);
 							}
 
 							if (c2 is CheckBox)
@@ -747,7 +747,7 @@ namespace BullFrog
 								String val = cb.Checked.ToString();
 				
 								ComboItem ci1 = new ComboItem(name,val);
-								strac2.Add(ci1);
+								checkBoxValues.Add(ci1);
 							}
 						}
 					}
@@ -760,7 +760,7 @@ namespace BullFrog
 						String val =  cbox.SelectedValue.ToString();
 						
 						ComboItem ci1 = new ComboItem(name,val);
-						strac.Add(ci1);
+						comboBoxValues.Add(ci1);
 					}						
 							
 					if (c is TextBox)
@@ -771,7 +771,7 @@ namespace BullFrog
 						String val = tb.Text;
 						
 						ComboItem ci1 = new ComboItem(name,val);
-						strac1.Add(ci1);
+						textBoxValues.Add(ci1);
 					}
 
 					if (c is RadioButton)
@@ -782,7 +782,7 @@ namespace BullFrog
 						String val = rb.Checked.ToString();
 						
 						ComboItem ci1 = new ComboItem(name,val);
-						strac3.Add(ci1);
+						radioButtonValues.Add(ci1);
 					}
 					if (c is CheckBox)
 					{
@@ -792,7 +792,7 @@ namespace BullFrog
 						String val = cb.Checked.ToString();
 						
 						ComboItem ci1 = new ComboItem(name,val);
-						strac2.Add(ci1);
+						checkBoxValues.Add(ci1);
 					}
 				}catch(Exception)
 				{
@@ -801,28 +801,28 @@ namespace BullFrog
 			StringBuilder strColumns = new StringBuilder();
 			StringBuilder strVals = new StringBuilder();
 			
-				foreach(ComboItem ci1 in strac)
+				foreach(ComboItem ci1 in comboBoxValues)
 				{
 					strColumns.Append(ci1.DisplayName);
 					strColumns.Append(",");
 					strVals.Append((ci1.ValueName + "").Replace("\"", "\"\""));
 					strVals.Append("\",\"");
 				}
-				foreach(ComboItem ci1 in strac1)
+				foreach(ComboItem ci1 in textBoxValues)
 				{
 					strColumns.Append(ci1.DisplayName);
 					strColumns.Append(",");
 					strVals.Append((ci1.ValueName + "").Replace("\"", "\"\""));
 					strVals.Append("\",\"");
 				}
-				foreach(ComboItem ci1 in strac2)
+				foreach(ComboItem ci1 in checkBoxValues)
 				{
 					strColumns.Append(ci1.DisplayName);
 					strColumns.Append(",");
 					strVals.Append((ci1.ValueName + "").Replace("\"", "\"\""));
 					strVals.Append("\",\"");
 				}
-				foreach(ComboItem ci1 in strac3)
+				foreach(ComboItem ci1 in radioButtonValues)
 				{
 					strColumns.Append(ci1.DisplayName);
 					strColumns.Append(",");

@@ -41,7 +41,7 @@ namespace BullFrog
         private string m_ListedPaypal;
         private string m_FreeShipping;
         private string m_GetFast;
-        private string m_BestBuy;
+        private string m_BestOffer;
         private string m_GiftItem;
         private string m_Giveout;
         private string m_Listing;
@@ -74,11 +74,11 @@ namespace BullFrog
         public static string currencyToken = "sacur";
         public static string multipleItemsToken = "sacqyop";
         public static string multipleItemsNumberToken = "sacqy";
-        public static string loftsToken = "salot";
+        public static string lotsToken = "salot";
         public static string buyingOptionsToken = "fbfmt";
         public static string buyingOptionsValueToken = "sabfmts";
         public static string moreBuyOptionsToken = "fobfmt";
-        public static string moreBuyOptionsValueTokenToken = "saobfmts";
+        public static string moreBuyOptionsValueToken = "saobfmts";
         public static string listedPaypalToken = "sappl";
         public static string freeShipToken = "ffsh";
         public static string getFastToken = "sagttf";
@@ -517,15 +517,15 @@ namespace BullFrog
             }
         }
 
-        public string BestBuy
+        public string BestOffer
         {
             get
             {
-                return m_BestBuy;
+                return m_BestOffer;
             }
             set
             {
-                m_BestBuy = value;
+                m_BestOffer = value;
             }
         }
 
@@ -733,7 +733,7 @@ namespace BullFrog
             mUrl.Append(m_MultipleNumberItems);
             if (m_MultipleLots != null)
             {
-                mUrl.Append(addT(loftsToken));
+                mUrl.Append(addT(lotsToken));
                 mUrl.Append(m_MultipleLots);
             }
             // The option token and its value token are always emitted as a pair.
@@ -748,7 +748,7 @@ namespace BullFrog
             {
                 mUrl.Append(addT(moreBuyOptionsToken));
                 mUrl.Append(m_moreBuyOptions);
-                mUrl.Append(addT(moreBuyOptionsValueTokenToken));
+                mUrl.Append(addT(moreBuyOptionsValueToken));
                 mUrl.Append(m_moreBuyOptionsValue);
             }
             if (m_ListedPaypal != null)
@@ -771,10 +771,10 @@ namespace BullFrog
                 mUrl.Append(addT(giftItemToken));
                 mUrl.Append(m_GiftItem);
             }
-            if (m_BestBuy != null)
+            if (m_BestOffer != null)
             {
                 mUrl.Append(addT(bestOfferToken));
-                mUrl.Append(m_BestBuy);
+                mUrl.Append(m_BestOffer);
             }
             if (m_Giveout != null)
             {

@@ -113,8 +113,8 @@ namespace BullFrog
 
             foreach (Match m in mRecords)
             {
-                Match Categories = Regex.Match(m.Value, @"'Name', '([a-zA-Z0-9\s-&]+)");
-                GroupCollection catGroup = Categories.Groups;
+                Match nameMatch = Regex.Match(m.Value, @"'Name', '([a-zA-Z0-9\s-&]+)");
+                GroupCollection catGroup = nameMatch.Groups;
                 GroupCollection match = m.Groups;
                 string displayText = catGroup[1].Value;
                 string ValueText = match[1].Value;

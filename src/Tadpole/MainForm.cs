@@ -1912,8 +1912,8 @@ namespace Tadpole
 				compare.PrimaryKey = new[] { compare.Columns["id"] };
 				// Holds the per-search alert settings; the view below is filtered again for each
 				// search.
-				DataTable hiddenItems = SearchProfiles.getProfilesDataSet();
-				DataView dvCheck = new DataView(hiddenItems);
+				DataTable profiles = SearchProfiles.getProfilesDataSet();
+				DataView dvCheck = new DataView(profiles);
 				for (int j = 0; j < saves.Rows.Count; j++)
 				{
 					DataRow savedRow = saves.Rows[j];
@@ -1936,8 +1936,8 @@ namespace Tadpole
 								// Picks this search's profile row by its savedSearches column;
 								// checkShowAlert decides whether the first results raise a notice.
 								dvCheck.RowFilter = "savedSearches='" + savedRow["id"].ToString() + "'";
-								DataTable equalsHiddenRow = DBConnection.CreateTable(dvCheck);
-								DataRow checkRow = equalsHiddenRow.Rows[0];
+								DataTable matchingProfiles = DBConnection.CreateTable(dvCheck);
+								DataRow checkRow = matchingProfiles.Rows[0];
 								if (checkRow != null)
 								{
 									try
@@ -1982,8 +1982,8 @@ namespace Tadpole
 						if (previousSearchedItemsCount == 0)
 						{
 							dvCheck.RowFilter = "savedSearches='" + savedRow["id"].ToString() + "'";
-							DataTable equalsHiddenRow = DBConnection.CreateTable(dvCheck);
-							DataRow checkRow = equalsHiddenRow.Rows[0];
+							DataTable matchingProfiles = DBConnection.CreateTable(dvCheck);
+							DataRow checkRow = matchingProfiles.Rows[0];
 							if (checkRow != null)
 							{
 								try
@@ -2191,13 +2191,13 @@ namespace Tadpole
                     var dvCheck = dv;
                     intervals[j].LastUpdated = dNow;
                     dvCheck.RowFilter = "alert='" + es.Minutes + "'";
-                    DataTable equalsHiddenRow = DBConnection.CreateTable(dvCheck);
-                    for (var i = 0; i < equalsHiddenRow.Rows.Count; i++)
+                    DataTable matchingOptions = DBConnection.CreateTable(dvCheck);
+                    for (var i = 0; i < matchingOptions.Rows.Count; i++)
                     {
-                        DataRow dr = equalsHiddenRow.Rows[i];
+                        DataRow dr = matchingOptions.Rows[i];
                         if (!itemsChekced.Contains(dr["itemId"].ToString()))
                         {
-                            updateItem(equalsHiddenRow.Rows[i]);
+                            updateItem(matchingOptions.Rows[i]);
                         }
                     }
                     glacialList1.Invoke(bCompletedItemInfo, new object[] { "", EventArgs.Empty });

@@ -82,7 +82,7 @@ namespace Tadpole
         public string ListedPaypal { get { return m_ListedPaypal; }  set { m_ListedPaypal = value; }   }
         public string FreeShipping { get { return m_FreeShipping; } set { m_FreeShipping = value; } }
         public string GetFast { get { return m_GetFast; } set { m_GetFast = value; } }
-        public string BestBuy { get { return m_BestBuy; } set { m_BestBuy = value; } }
+        public string BestOffer { get { return m_BestOffer; } set { m_BestOffer = value; } }
         public string GiftItem { get { return m_GiftItem; } set { m_GiftItem = value; } }
         public string Giveout { get { return m_Giveout; } set { m_Giveout = value; } }
         public string Listing { get { return m_Listing; } set { m_Listing = value; } }
@@ -125,7 +125,7 @@ namespace Tadpole
         private string m_ListedPaypal;
         private string m_FreeShipping;
         private string m_GetFast;
-        private string m_BestBuy;
+        private string m_BestOffer;
         private string m_GiftItem;
         private string m_Giveout;
         private string m_Listing;
@@ -172,12 +172,12 @@ namespace Tadpole
         public static String currencyToken = "sacur";
         public static String multipleItemsToken = "sacqyop";
         public static String multipleItemsNumberToken = "sacqy";
-        public static String loftsToken = "salot";
+        public static String lotsToken = "salot";
 
         public static String buyingOptionsToken = "fbfmt";
         public static String buyingOptionsValueToken = "sabfmts";
         public static String moreBuyOptionsToken = "fobfmt";
-        public static String moreBuyOptionsValueTokenToken = "saobfmts";
+        public static String moreBuyOptionsValueToken = "saobfmts";
 
         public static String listedPaypalToken = "sappl";
         public static String freeShipToken = "ffsh";
@@ -307,7 +307,7 @@ namespace Tadpole
             buffer.Append(m_MultipleNumberItems);
             if (m_MultipleLots != null)
             {
-                buffer.Append(addT(loftsToken));
+                buffer.Append(addT(lotsToken));
                 buffer.Append(m_MultipleLots);
             }
             // An option and its value go in as a pair, but only when the option itself is set.
@@ -322,7 +322,7 @@ namespace Tadpole
             {
                 buffer.Append(addT(moreBuyOptionsToken));
                 buffer.Append(m_moreBuyOptions);
-                buffer.Append(addT(moreBuyOptionsValueTokenToken));
+                buffer.Append(addT(moreBuyOptionsValueToken));
                 buffer.Append(m_moreBuyOptionsValue);
             }
 
@@ -345,10 +345,10 @@ namespace Tadpole
                 buffer.Append(addT(giftItemToken)); 
                 buffer.Append(m_GiftItem); 
             }
-            if (m_BestBuy != null)
+            if (m_BestOffer != null)
             {
                 buffer.Append(addT(bestOfferToken)); 
-                buffer.Append(m_BestBuy); 
+                buffer.Append(m_BestOffer); 
             }
             if (m_Giveout != null)
             {

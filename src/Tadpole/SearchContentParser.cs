@@ -117,9 +117,9 @@ namespace Tadpole
             string id;
             string title;
             string price;
-            // These three stay null, so every item built here has no end time, bid count or millis
-            // value.
-            string millis = null;
+            // These three stay null, so every item built here has no end time, bid count or
+            // shipping.
+            string shipping = null;
             string time = null;
             string bids = null;
             byte[] image;
@@ -138,7 +138,7 @@ namespace Tadpole
                     title = getTitle(cont).Replace("\"", "''");
                     price = getPrice(cont);
                     image = getImage(cont);
-                    item i = new item(id, title, price, millis, time, bids, image);
+                    item i = new item(id, title, price, shipping, time, bids, image);
 
                     // A second listing with the same title is dropped, even when its id differs.
                     if (!titles.Contains(title))
