@@ -12,7 +12,7 @@ using static Tadpole.Tests.Harness;
 namespace Tadpole.Tests
 {
     /// <summary>
-    /// Jobs 2, 4, 14-18: options, about, version notice, links, popups, the tray and the status box.
+    /// Options, about, version notice, links, popups, the tray and the status box.
     /// </summary>
     public class OptionsTests
     {

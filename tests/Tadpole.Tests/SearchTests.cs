@@ -9,7 +9,7 @@ using static Tadpole.Tests.Harness;
 
 namespace Tadpole.Tests
 {
-    /// <summary>Jobs 11 to 13: the saved searches, through CreateSearch, SelectCategories and MainForm.</summary>
+    /// <summary>The saved searches, through CreateSearch, SelectCategories and MainForm.</summary>
     public class SearchTests
     {
         const string Rover = "http://rover.ebay.com/rover/1/711-1751-2978-71/1?AID=YOUR_AID&PID=YOUR_PID&mpre=http%3A%2F%2F";

@@ -10,7 +10,7 @@ using static Tadpole.Tests.Harness;
 
 namespace Tadpole.Tests
 {
-    /// <summary>The watched-auction jobs of the main window and its dialogs.</summary>
+    /// <summary>The watched auctions, through the main window and its dialogs.</summary>
     public class WatchTests
     {
         const string Watch = "110012345678", Vase = "220098765432";
