@@ -221,7 +221,7 @@ namespace BullFrog
             get { return mImage; }
             set { mImage = value; }
         }
-        public DateTime IDateEnd
+        public DateTime DateEnd
         {
             get { return mDateEnd; }
             set { mDateEnd = value; }

@@ -8,13 +8,13 @@ namespace BullFrog{
 
         public static void insertHiddenItem(string itemId)
         {
-            DataTable urlDatatable = item.getSearchItemById(itemId);
-            DataRow urlDataset = urlDatatable.Rows[0];
+            DataTable searchItems = item.getSearchItemById(itemId);
+            DataRow searchItem = searchItems.Rows[0];
             DBConnection c = new DBConnection();
 
             // The saved search name comes from the first row only, so an unknown itemId throws on
             // Rows[0] before anything is written.
-            c.Modify("insert into hiddenItems (itemId, savedSearch) values (\"" + escapeValue(itemId) + "\",\"" + escapeValue(urlDataset["search_name"]) + "\") ");
+            c.Modify("insert into hiddenItems (itemId, savedSearch) values (\"" + escapeValue(itemId) + "\",\"" + escapeValue(searchItem["search_name"]) + "\") ");
         
 
         }
@@ -22,8 +22,8 @@ namespace BullFrog{
         {
             ArrayList al = new ArrayList();
             DBConnection c = new DBConnection();
-            DataSet urlRequest = c.Select("select * from hiddenItems");
-            DataTable dataTable = urlRequest.Tables["Table"];
+            DataSet hiddenSet = c.Select("select * from hiddenItems");
+            DataTable dataTable = hiddenSet.Tables["Table"];
             // An empty table returns an empty list, never null.
             if (dataTable.Rows.Count != 0)
             {
