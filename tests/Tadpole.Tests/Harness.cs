@@ -31,6 +31,7 @@ namespace Tadpole.Tests
         public string AiRecord { get { return Path.Combine(Dir, "ai.txt"); } }
         public readonly List<string> Messages = new List<string>();
         private readonly Process server;
+        private readonly List<string> served = new List<string>();
         private readonly List<Form> forms = new List<Form>();
         private readonly System.Windows.Forms.Timer modalWatch = new System.Windows.Forms.Timer { Interval = 50 };
         private readonly Queue<Action<Form>> modalAnswers = new Queue<Action<Form>>();
@@ -55,7 +56,7 @@ namespace Tadpole.Tests
             int port = FreePort();
             server = Process.Start(new ProcessStartInfo("python3", "\"" + Path.Combine(Root, "stubs", "ebay_server.py") + "\" --port " + port + " --data \"" + DataFile + "\"")
                 { UseShellExecute = false, RedirectStandardOutput = true });
-            server.OutputDataReceived += (s, e) => { };
+            server.OutputDataReceived += (s, e) => { lock (served) served.Add(e.Data); };
             server.BeginOutputReadLine();
             WebRequest.DefaultWebProxy = new WebProxy("http://127.0.0.1:" + port);
             WaitFor(() => { try { new TcpClient("127.0.0.1", port).Close(); return true; } catch (SocketException) { return false; } }, 5000);
@@ -79,11 +80,17 @@ namespace Tadpole.Tests
 
         public T Track<T>(T form) where T : Form { forms.Add(form); return form; }
 
+        /// <summary>
+        /// Shows the main window once its version check has had its answer. The startup refresh,
+        /// which would wait ten seconds and then run into a later step or test, is stopped.
+        /// </summary>
         public MainForm NewMainForm()
         {
             MainForm form = Track(new MainForm());
             form.Show();
+            WaitFor(() => { lock (served) return served.Any(l => l != null && l.Contains("version.htm")); }, 5000);
             Pump(200);
+            Get<Thread>(form, "initialUpdateItemsT").Abort();
             return form;
         }
 
@@ -162,6 +169,10 @@ namespace Tadpole.Tests
 
         public void Dispose()
         {
+            // A refresh still running would alert or write into the next test's world.
+            foreach (MainForm main in forms.OfType<MainForm>())
+                WaitFor(() => new[] { "initialUpdateItemsT", "updateWatchItemsThread", "searchFormThread" }
+                    .Select(name => Get<Thread>(main, name)).All(t => t == null || !t.IsAlive));
             modalWatch.Stop();
             Control.CheckForIllegalCrossThreadCalls = false;
             foreach (Form f in forms)
