@@ -31,7 +31,7 @@ namespace Tadpole.Tests
         public string AiRecord { get { return Path.Combine(Dir, "ai.txt"); } }
         public readonly List<string> Messages = new List<string>();
         private readonly Process server;
-        private readonly List<string> served = new List<string>();
+        private volatile bool versionServed;
         private readonly List<Form> forms = new List<Form>();
         private readonly System.Windows.Forms.Timer modalWatch = new System.Windows.Forms.Timer { Interval = 50 };
         private readonly Queue<Action<Form>> modalAnswers = new Queue<Action<Form>>();
@@ -56,7 +56,7 @@ namespace Tadpole.Tests
             int port = FreePort();
             server = Process.Start(new ProcessStartInfo("python3", "\"" + Path.Combine(Root, "stubs", "ebay_server.py") + "\" --port " + port + " --data \"" + DataFile + "\"")
                 { UseShellExecute = false, RedirectStandardOutput = true });
-            server.OutputDataReceived += (s, e) => { lock (served) served.Add(e.Data); };
+            server.OutputDataReceived += (s, e) => { if (e.Data != null && e.Data.Contains("version.htm")) versionServed = true; };
             server.BeginOutputReadLine();
             WebRequest.DefaultWebProxy = new WebProxy("http://127.0.0.1:" + port);
             WaitFor(() => { try { new TcpClient("127.0.0.1", port).Close(); return true; } catch (SocketException) { return false; } }, 5000);
@@ -88,7 +88,7 @@ namespace Tadpole.Tests
         {
             MainForm form = Track(new MainForm());
             form.Show();
-            WaitFor(() => { lock (served) return served.Any(l => l != null && l.Contains("version.htm")); }, 5000);
+            WaitFor(() => versionServed, 5000);
             Pump(200);
             Get<Thread>(form, "initialUpdateItemsT").Abort();
             return form;
